@@ -24,6 +24,14 @@ namespace PriteTra.Cli
                 throw new ArgumentNullException("nativeService", "Native service cannot be null");
             }
         }
+        ~PriteTraAdapter()
+        {
+            this.Dispose(false);
+        }
+        public virtual unsafe void ConfigureNetworking(ISocksHttpClientCli proxyClient, IGalretiaUtilsLoggerDelegateCli loggerDelegate, string baseUrl)
+        {
+            this.m_nativeService->ConfigureNetworking(proxyClient, loggerDelegate, baseUrl);
+        }
         public virtual void ConfigureNetworking(IGalretiaUtilsLoggerDelegateCli loggerDelegate, string baseUrl)
         {
             // A null proxy client sets up networking without a proxy.
@@ -52,6 +60,16 @@ namespace PriteTra.Cli
         private void DisposeAdapter()
         {
             this.ReleaseNativeResources();
+        }
+        private unsafe void ReleaseNativeResources()
+        {
+            // Once; a constructor that threw left nothing to release.
+            if (!this.m_disposed && this.m_nativeService != null)
+            {
+                this.m_nativeService->Release();
+                this.m_nativeService = null;
+            }
+            this.m_disposed = true;
         }
         private unsafe IPriteTra* m_nativeService;
         private unsafe std.ad* m_observerBridge;
