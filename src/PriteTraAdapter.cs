@@ -35,7 +35,7 @@ namespace PriteTra.Cli
         public virtual void ConfigureNetworking(IGalretiaUtilsLoggerDelegateCli loggerDelegate, string baseUrl)
         {
             // A null proxy client sets up networking without a proxy.
-            this.ConfigureNetworking((ISocksHttpClientCli)null, loggerDelegate, baseUrl);
+            this.ConfigureNetworking(null, loggerDelegate, baseUrl);
         }
         protected virtual void Dispose(bool disposing)
         {
