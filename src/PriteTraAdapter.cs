@@ -72,7 +72,7 @@ namespace PriteTra.Cli
             this.m_disposed = true;
         }
         private unsafe IPriteTra* m_nativeService;
-        private unsafe std.ad* m_observerBridge;
+        private unsafe ObserverBridge* m_observerBridge;
         private bool m_disposed;
     }
 }

@@ -6,13 +6,6 @@ namespace LibGalretiaUtils
 {
 }
 
-namespace std
-{
-    public struct ad
-    {
-    }
-}
-
 namespace GalretiaNetworkingCli
 {
     public interface ISocksHttpClientCli
@@ -30,6 +23,10 @@ namespace GalretiaUtilsCli
 
 namespace LibPriteTra
 {
+    public struct ObserverBridge
+    {
+    }
+
     public struct IPriteTra
     {
         public int ReleaseCount;
