@@ -67,7 +67,6 @@ namespace PriteTra.Cli
             if (!this.m_disposed && this.m_nativeService != null)
             {
                 this.m_nativeService->Release();
-                this.m_nativeService = null;
             }
             this.m_disposed = true;
         }
